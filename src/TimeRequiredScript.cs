@@ -1,0 +1,48 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class TimeRequiredScript : MonoBehaviour {
+
+	public static bool islevelfailed;
+
+	public GameObject timeCanvas;
+	public Text timerLabel;
+	public GameObject levelfailedtext;
+
+	public float time;
+	int minutes;
+	int seconds;
+	int time2;
+
+	void Start () {
+
+		islevelfailed = false;
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (!islevelfailed) {
+			time -= Time.deltaTime;
+			// Uses the previous frame's time2, so 125 shows as 2:05.
+			minutes = time2 / 60;
+			seconds = time2 % 60;
+		}
+
+		if (time2 >= 0 && !islevelfailed) {
+			time2 = (int)time;
+			timerLabel.text = string.Format ("{0:0}:{1:00}", minutes, seconds);
+		}
+
+		// Casting truncates toward zero, so time2 only goes negative once time drops below -1.
+		if (time2 < 0 && !islevelfailed) {
+			islevelfailed = true;
+			levelfailedtext.SetActive (true);
+
+			AudioListener.pause = true;
+			timeCanvas.SetActive(false);
+			Time.timeScale = 0.1f;
+		}
+
+	}
+}
