@@ -22,7 +22,7 @@ static class Program
         Host.Frame(0f);
         Console.WriteLine("levels locked: " + locks.Count(l => l.activeInHierarchy));
         selection.OnMouseDown("Scene01");
-        while (Application.loadedLevelName == "loadinglevel_spider")
+        for (int i = 0; i < 50 && Application.loadedLevelName == "loadinglevel_spider"; i++)
             Host.Frame(0.1f);
         Host.Frame(0f);
         player.atck();
@@ -34,8 +34,8 @@ static class Program
             GameObject arrow = GameObject.FindGameObjectsWithTag("Arrow").FirstOrDefault(a => target && (a.transform.position - target.transform.position).magnitude < 0.5f);
             if (arrow != null)
             {
-                Console.WriteLine("the arrow hits the wolf");
                 target.SendMessage("OnCollisionEnter", new Collision(arrow));
+                Console.WriteLine("the arrow hits the wolf, which plays " + target.GetComponent<Animator>().playedState);
                 target = null;
             }
         }

@@ -28,6 +28,24 @@ public abstract class SceneTest
         return new GameObject(name).AddComponent<T>();
     }
 
+    protected static GameObject Tagged(string tag, bool active = true)
+    {
+        GameObject o = Make(tag, active);
+        o.tag = tag;
+        return o;
+    }
+
+    // The physics messages the engine sends when a body tagged so hits or enters the target.
+    protected static void Hit(Component target, string tag)
+    {
+        target.gameObject.SendMessage("OnCollisionEnter", new Collision(Tagged(tag)));
+    }
+
+    protected static void Enter(Component target, string tag)
+    {
+        target.gameObject.SendMessage("OnTriggerEnter", Tagged(tag).AddComponent<Collider>());
+    }
+
     // Runs frames of a quarter second, the first of them starting the scene.
     protected static void Run(float seconds)
     {
