@@ -24,8 +24,7 @@ public class MainMenuManager : MonoBehaviour
 
     void Update()
     {
-        // GetKey is true every frame the key is held, so show is called repeatedly.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Appodeal.show(3);
             ExitMenu.SetActive(true);

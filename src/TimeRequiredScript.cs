@@ -30,11 +30,10 @@ public class TimeRequiredScript : MonoBehaviour {
 		}
 
 		if (time2 >= 0 && !islevelfailed) {
-			time2 = (int)time;
+			time2 = Mathf.FloorToInt(time);
 			timerLabel.text = string.Format ("{0:0}:{1:00}", minutes, seconds);
 		}
 
-		// Casting truncates toward zero, so time2 only goes negative once time drops below -1.
 		if (time2 < 0 && !islevelfailed) {
 			islevelfailed = true;
 			levelfailedtext.SetActive (true);

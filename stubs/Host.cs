@@ -22,6 +22,7 @@ namespace UnityEngine
         static readonly List<Timer> timers = new List<Timer>();
         static float clock;
         public static readonly HashSet<KeyCode> heldKeys = new HashSet<KeyCode>();
+        internal static readonly HashSet<KeyCode> keysHeldLastFrame = new HashSet<KeyCode>();
         // Builds the objects of a scene when it is loaded, as the engine would from the scene file.
         public static Action<string> sceneBuilder;
 
@@ -38,6 +39,7 @@ namespace UnityEngine
             PlayerPrefs.values.Clear();
             ETCInput.axes.Clear();
             heldKeys.Clear();
+            keysHeldLastFrame.Clear();
             sceneBuilder = null;
         }
 
@@ -57,6 +59,8 @@ namespace UnityEngine
                 foreach (MonoBehaviour b in behaviours)
                     if (Running(b))
                         Call(b, message, null);
+            keysHeldLastFrame.Clear();
+            keysHeldLastFrame.UnionWith(heldKeys);
             List<Timer> due = timers.Where(t => t.due <= clock).OrderBy(t => t.due).ToList();
             timers.RemoveAll(t => t.due <= clock);
             foreach (Timer t in due)

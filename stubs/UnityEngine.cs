@@ -247,9 +247,17 @@ namespace UnityEngine
 
     public static class Input
     {
-        public static bool GetKey(KeyCode key)
+        public static bool GetKeyDown(KeyCode key)
         {
-            return Host.heldKeys.Contains(key);
+            return Host.heldKeys.Contains(key) && !Host.keysHeldLastFrame.Contains(key);
+        }
+    }
+
+    public static class Mathf
+    {
+        public static int FloorToInt(float f)
+        {
+            return (int)Math.Floor(f);
         }
     }
 

@@ -143,10 +143,10 @@ public class LevelTests : SceneTest
         Host.Frame(0f);
         Host.Frame(0.25f);
         Assert.Equal("1:01", timer.timerLabel.text);
-        Run(61f);
+        Run(60.75f);
         Assert.Equal("0:00", timer.timerLabel.text);
         Assert.False(timer.levelfailedtext.activeInHierarchy);
-        Run(1f);
+        Host.Frame(0.25f);
         Assert.True(timer.levelfailedtext.activeInHierarchy);
         Assert.True(AudioListener.pause);
         Assert.False(timer.timeCanvas.activeInHierarchy);
