@@ -10,7 +10,7 @@ public class bowScrpt : MonoBehaviour {
     /// </summary>
     public void Attack()
     {
-        var arrowobject = Instantiate(arrowprefab, transform.position, transform.rotation);
+        Instantiate(arrowprefab, transform.position, transform.rotation);
 
     }
 }

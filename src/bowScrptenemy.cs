@@ -12,7 +12,7 @@ public class bowScrptenemy : MonoBehaviour {
     /// </summary>
     public void Attack()
     {
-        var arrowobject = Instantiate(arrowprefab, transform.position, transform.rotation);
+        Instantiate(arrowprefab, transform.position, transform.rotation);
 
     }
 }
