@@ -12,7 +12,7 @@ public class TimeRequiredScript : MonoBehaviour {
 	public float time;
 	int minutes;
 	int seconds;
-	int time2;
+	int totalSeconds;
 
 	void Start () {
 
@@ -24,17 +24,17 @@ public class TimeRequiredScript : MonoBehaviour {
 	void Update () {
 		if (!islevelfailed) {
 			time -= Time.deltaTime;
-			// Uses the previous frame's time2, so 125 shows as 2:05.
-			minutes = time2 / 60;
-			seconds = time2 % 60;
+			// Uses the previous frame's totalSeconds, so 125 shows as 2:05.
+			minutes = totalSeconds / 60;
+			seconds = totalSeconds % 60;
 		}
 
-		if (time2 >= 0 && !islevelfailed) {
-			time2 = Mathf.FloorToInt(time);
+		if (totalSeconds >= 0 && !islevelfailed) {
+			totalSeconds = Mathf.FloorToInt(time);
 			timerLabel.text = string.Format ("{0:0}:{1:00}", minutes, seconds);
 		}
 
-		if (time2 < 0 && !islevelfailed) {
+		if (totalSeconds < 0 && !islevelfailed) {
 			islevelfailed = true;
 			levelfailedtext.SetActive (true);
 
